@@ -1,0 +1,6 @@
+namespace SisVendas.Entidades
+{
+    public class ItemVenda
+    {
+    }
+}
