@@ -99,6 +99,8 @@ namespace SisVendas.DataAccess
             parametros.Add(new MySqlParameter("pEmail", c.Email));
             parametros.Add(new MySqlParameter("pEndereco", c.Endereco));
             parametros.Add(new MySqlParameter("pEstado", c.Estado));
+            parametros.Add(new MySqlParameter("pTelefone1", c.Telefone1));
+            parametros.Add(new MySqlParameter("pTelefone2", c.Telefone2));
             parametros.Add(new MySqlParameter("pIdCliente", c.ID));
 
             db.ExecuteNonQuery("AtualizarCliente", CommandType.StoredProcedure, parametros.ToArray());
@@ -159,7 +161,7 @@ namespace SisVendas.DataAccess
 
         private static List<ObservacaoCliente> ConsultarObsCliente(int? idCliente)
         {
-            string query = "Select * from tbObservacaoCliente where 1=1 ";
+            string query = "Select * from tbObservacaoCliente where 1=1 and IdCliente = @pIdCliente ";
             List<MySqlParameter> parametros = new List<MySqlParameter>();
 
             if (idCliente != null)

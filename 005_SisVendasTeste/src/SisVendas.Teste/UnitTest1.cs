@@ -1,5 +1,6 @@
 using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SisVendas.DataAccess;
 using SisVendas.Entidades;
 using SisVendas.Facade;
 
@@ -51,6 +52,10 @@ namespace SisVendas.Teste
             cliente.Observacoes.Add(new ObservacaoCliente(DateTime.Now, new Usuario(1), "teste2"));
 
             ClienteFacade.InserirCliente(cliente);
+
+            Assert.IsTrue(cliente.ID > 0);
+            Cliente gravado = ClienteDAO.Consultar(cliente.Nome).Find(c => c.ID == cliente.ID);
+            Assert.AreEqual(2, gravado.Observacoes.Count);
         }
 
     }
