@@ -30,7 +30,7 @@ namespace SisVendas.DataAccess
         {
             List<MySqlParameter> parametros = new List<MySqlParameter>();
             parametros.Add(new MySqlParameter("pIdFornecedor", f.ID));
-            db.ExecuteNonQuery("ExcluirFornecedor", parametros.ToArray());
+            db.ExecuteNonQuery("ExcluirFornecedor", System.Data.CommandType.StoredProcedure, parametros.ToArray());
         }
 
         private static void AssociarCategoria(Fornecedor f)

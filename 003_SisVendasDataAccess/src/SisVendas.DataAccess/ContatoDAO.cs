@@ -20,6 +20,7 @@ namespace SisVendas.DataAccess
             parametros.Add(new MySqlParameter("pEstado", c.Estado));
             parametros.Add(new MySqlParameter("pTelefone1", c.Telefone1));
             parametros.Add(new MySqlParameter("pTelefone2", c.Telefone2));
+            db.ExecuteNonQuery("InserirContato", System.Data.CommandType.StoredProcedure, parametros.ToArray());
         }
 
     }

@@ -33,7 +33,7 @@ namespace SisVendas.DataAccess
 
         public static void Atualizar(Estoque e)
         {
-            string command = "InserirEstoque";
+            string command = "AtualizarEstoque";
 
             List<MySqlParameter> parametros = new List<MySqlParameter>();
             parametros.Add(new MySqlParameter("pDataLancamento", e.DataLancamento));
