@@ -11,7 +11,7 @@ namespace SisVendas.DataAccess
    public class DataBaseHelper
    {
       #region Propriedades
-      private static MySqlTransaction _myTransaction;
+      private MySqlTransaction _myTransaction;
       private MySqlConnection myBdConnection;
       private string nomeStringConexao;
       public MySqlConnection MyBdConnection

@@ -123,6 +123,7 @@ namespace SisVendas.Teste
 
             StatusDAO.db.IniciarTransacao();
             StatusDAO.Inserir(nome + " cancelado", "");
+            db.ExecuteNonQuery("insert into tbStatusVenda (Nome) values (@pNome)", new MySqlParameter("pNome", nome + " fora"));
             StatusDAO.db.CancelarTransacao();
 
             StatusDAO.db.IniciarTransacao();
@@ -131,6 +132,7 @@ namespace SisVendas.Teste
 
             Assert.AreEqual(0, Ler("select * from tbStatusVenda where Nome = @pValor", nome + " cancelado").Rows.Count);
             Assert.AreEqual(1, Ler("select * from tbStatusVenda where Nome = @pValor", nome + " finalizado").Rows.Count);
+            Assert.AreEqual(1, Ler("select * from tbStatusVenda where Nome = @pValor", nome + " fora").Rows.Count);
         }
     }
 }
