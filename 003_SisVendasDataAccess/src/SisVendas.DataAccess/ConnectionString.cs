@@ -388,10 +388,10 @@ namespace SisVendas.DataAccess
                if (dt.Columns.IndexOf(propI.Name) > -1)
                {
 
-                  if (propI.PropertyType.Equals(typeof(System.Int32)))
+                  if (propI.PropertyType.Equals(typeof(System.Int32)) && row[propI.Name] != DBNull.Value)
                      propI.SetValue(t, int.Parse(row[propI.Name].ToString()), null);
 
-                  if (propI.PropertyType.Equals(typeof(System.Boolean)))
+                  if (propI.PropertyType.Equals(typeof(System.Boolean)) && row[propI.Name] != DBNull.Value)
                      propI.SetValue(t, bool.Parse(row[propI.Name].ToString()), null);
 
                   if (propI.PropertyType.Equals(typeof(System.String)))

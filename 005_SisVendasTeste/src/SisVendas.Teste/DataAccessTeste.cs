@@ -114,6 +114,7 @@ namespace SisVendas.Teste
             Assert.IsTrue(contatos[0].ID > 0);
             Assert.AreEqual(nome, contatos[0].Nome);
             Assert.AreEqual("55501234", contatos[0].Telefone1);
+            Assert.AreEqual(0, db.ExecuteQueryWithResult<Contato>("select cl.IdCliente as ID, co.Nome from tbContato co left join tbCliente cl on cl.IdContato = co.IdContato where co.Nome = @pNome", new MySqlParameter("pNome", nome))[0].ID);
         }
 
         [TestMethod]
