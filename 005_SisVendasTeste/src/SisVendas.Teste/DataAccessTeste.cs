@@ -124,7 +124,7 @@ namespace SisVendas.Teste
 
             StatusDAO.db.IniciarTransacao();
             StatusDAO.Inserir(nome + " cancelado", "");
-            db.ExecuteNonQuery("insert into tbStatusVenda (Nome) values (@pNome)", new MySqlParameter("pNome", nome + " fora"));
+            db.ExecuteNonQuery(InserirStatus(nome + " fora"), true);
             StatusDAO.db.CancelarTransacao();
 
             StatusDAO.db.IniciarTransacao();
