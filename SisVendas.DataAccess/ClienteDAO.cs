@@ -169,7 +169,7 @@ namespace SisVendas.DataAccess
             else
                 throw new ArgumentException("Informe o id do cliente");
 
-            DataTable dt = db.ExecuteQueryWithResult(query.ToString(), parametros.ToArray());
+            DataTable dt = db.ExecuteQueryWithResult(query, parametros.ToArray());
 
             return dt.Rows.Count > 0 ? GetListObsCliente(dt) : null;
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using SisVendas.Entidades;
 using MySql.Data.MySqlClient;
 using System.Data;
@@ -13,13 +12,13 @@ namespace SisVendas.DataAccess
 
         public static void Inserir(string nome, string descricao)
         {
-            StringBuilder command = new StringBuilder("InserirStatusVenda");
+            string command = "InserirStatusVenda";
 
             List<MySqlParameter> parametros = new List<MySqlParameter>();
             parametros.Add(new MySqlParameter("pNome", nome));
             parametros.Add(new MySqlParameter("pDescricao", descricao));
 
-            db.ExecuteNonQuery(command.ToString(), CommandType.StoredProcedure, parametros.ToArray());
+            db.ExecuteNonQuery(command, CommandType.StoredProcedure, parametros.ToArray());
         }
     }
 }
